@@ -1,0 +1,84 @@
+[System.Serializable]
+public class spriteBehaviorHumanToZombie : UnityEngine.MonoBehaviour
+{
+	public float xTranslate;
+	
+	public float yTranslate;
+	
+	public clickerScript monScriptClickerScript;
+	
+	public bool isActivated;
+	
+	public virtual void Start()
+	{
+		monScriptClickerScript = ((clickerScript) UnityEngine.GameObject.Find("Main Camera").GetComponent(typeof(clickerScript)));
+	}
+	
+	public virtual void Update()
+	{
+		if (isActivated)
+		{
+			gameObject.transform.Translate(new UnityEngine.Vector3(xTranslate, yTranslate, ((float) (0))).normalized*UnityEngine.Time.deltaTime*Grid.Unit(((float) (15))));
+		}
+		if (!(gameObject.transform.position.x <= UnityEngine.Screen.width + transform.localScale.x))
+		{
+			desactivate();
+		}
+		else if (!(gameObject.transform.position.x >= 0 - transform.localScale.x))
+		{
+			desactivate();
+		}
+		else if (!(gameObject.transform.position.y <= UnityEngine.Screen.height + transform.localScale.y))
+		{
+			desactivate();
+		}
+		else if (!(gameObject.transform.position.y >= 0 - transform.localScale.y))
+		{
+			desactivate();
+		}
+	}
+	
+	public virtual void Activate()
+	{
+		gameObject.SetActive(true);
+		SpriteImporter spriteImporter = ((SpriteImporter) UnityEngine.GameObject.Find("Main Camera").GetComponent(typeof(SpriteImporter)));
+		((SpriteAnimator) this.GetComponent(typeof(SpriteAnimator))).sprites = spriteImporter.humanToZombie;
+		float num = Grid.Unit(((float) (10)));
+		UnityEngine.Vector3 vector = gameObject.transform.position;
+		vector.x = num;
+		gameObject.transform.position = vector;
+		int num3 = UnityEngine.Screen.height/2;
+		UnityEngine.Vector3 vector3 = gameObject.transform.position;
+		vector3.y = num3;
+		gameObject.transform.position = vector3;
+		xTranslate = UnityEngine.Random.Range(-1f, 1.01f);
+		yTranslate = UnityEngine.Random.Range(-1f, 1.01f);
+		int num5 = UnityEngine.Random.Range(0, 360);
+		UnityEngine.Vector3 vector5 = gameObject.transform.eulerAngles;
+		vector5.z = num5;
+		gameObject.transform.eulerAngles = vector5;
+		StartCoroutine(GestionAnimation());
+		isActivated = true;
+	}
+	
+	public virtual System.Collections.IEnumerator GestionAnimation()
+	{
+		yield return new UnityEngine.WaitForSeconds(((float) (0.4f)));
+		yield return StartCoroutine(((SpriteAnimator) gameObject.GetComponent(typeof(SpriteAnimator))).Single(((int) (1)), false));
+		SpriteImporter spriteImporter = ((SpriteImporter) UnityEngine.GameObject.Find("Main Camera").GetComponent(typeof(SpriteImporter)));
+		((SpriteAnimator) this.GetComponent(typeof(SpriteAnimator))).sprites = spriteImporter.humanToZombieBlood;
+		yield return StartCoroutine(((SpriteAnimator) gameObject.GetComponent(typeof(SpriteAnimator))).Loop());
+	}
+	
+	public virtual void desactivate()
+	{
+		isActivated = false;
+		clickerScript clickScriptMonster = ((clickerScript) UnityEngine.GameObject.Find("Main Camera").GetComponent(typeof(clickerScript)));
+		clickScriptMonster.humanToZombieGO.Add(gameObject);
+		gameObject.SetActive(false);
+	}
+	
+	public virtual void Main()
+	{
+	}
+}
