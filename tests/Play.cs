@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Net;
+using System.Net.Http;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -21,6 +25,57 @@ public static class Play
 		int port = ((IPEndPoint)listener.LocalEndpoint).Port;
 		listener.Stop();
 		return port;
+	}
+
+	// the server's stand-in, started once in this process on a loopback port
+	private static string server;
+
+	private static string Server()
+	{
+		if (server == null)
+		{
+			server = "http://127.0.0.1:" + FreePort();
+			string[] arguments = { "--urls", server, "--Logging:LogLevel:Default=Warning" };
+			Thread thread = new Thread(() => Assembly.Load("Backend").EntryPoint.Invoke(null, new object[] { arguments }));
+			thread.IsBackground = true;
+			thread.Start();
+			for (int i = 0; i < 200 && Post("checkTimeStamp.php") == ""; i++)
+			{
+				Thread.Sleep(50);
+			}
+		}
+		return server;
+	}
+
+	// a page of the game's server, posted by hand for this device or another
+	public static string Post(string _page, params string[] _fields)
+	{
+		Dictionary<string, string> form = new Dictionary<string, string> { { "deviceId", SystemInfo.deviceUniqueIdentifier } };
+		for (int i = 0; i < _fields.Length; i += 2)
+		{
+			form[_fields[i]] = _fields[i + 1];
+		}
+		using (HttpClient client = new HttpClient(new HttpClientHandler { UseProxy = false }))
+		{
+			try
+			{
+				return client.PostAsync(server + "/Unity3D/soccer/" + _page, new FormUrlEncodedContent(form)).Result.Content.ReadAsStringAsync().Result;
+			}
+			catch (AggregateException)
+			{
+				return "";
+			}
+		}
+	}
+
+	// a new player: no save here, the device unknown to the server; then the main screen
+	public static string Start()
+	{
+		Environment.SetEnvironmentVariable("http_proxy", Server());
+		Post("resetData.php");
+		PlayerPrefs.DeleteAll();
+		Engine.Start("level001");
+		return Do("wait 1");
 	}
 
 	// the game's server address goes to a loopback port where nothing answers
