@@ -78,6 +78,15 @@ public static class Play
 		return Do("wait 1");
 	}
 
+	// a new player whose counters the server already holds
+	public static string StartWith(string _count, string _total, string _taps)
+	{
+		Start();
+		Post("insertTimeStamp.php", "nbrZombie", _count, "nbrZombieTotal", _total, "tapOnEarth", _taps);
+		Engine.Start("level001");
+		return Do("wait 1");
+	}
+
 	// the game's server address goes to a loopback port where nothing answers
 	public static string StartWithNoServer()
 	{

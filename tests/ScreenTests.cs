@@ -4,15 +4,6 @@ using Xunit;
 
 public class ScreenTests
 {
-	// a new player whose counters the server already holds
-	private static string StartWith(string _count, string _total, string _taps)
-	{
-		Play.Start();
-		Play.Post("insertTimeStamp.php", "nbrZombie", _count, "nbrZombieTotal", _total, "tapOnEarth", _taps);
-		Engine.Start("level001");
-		return Play.Do("wait 1");
-	}
-
 	[Fact]
 	public void TheArrowsCycleThroughTheScreensWhichSlideIn()
 	{
@@ -30,7 +21,7 @@ public class ScreenTests
 	[Fact]
 	public void BuyIsTakenOnlyWhenTheCountCoversThePriceWhichGrowsFifteenPercentAnItem()
 	{
-		StartWith("11", "11", "0");
+		Play.StartWith("11", "11", "0");
 		string screen = Play.Do("tap 460 20", "wait 1");
 		Assert.Contains("label \"5\" 36,197", screen);
 		Assert.Contains("button \"BUY\" 360,251 96x46", screen);
@@ -53,7 +44,7 @@ public class ScreenTests
 	[Fact]
 	public void ReachingTapsAndTotalsUnlocksAchievementsWhichShowTheirAfterText()
 	{
-		StartWith("0", "999.9", "99");
+		Play.StartWith("0", "999.9", "99");
 		string screen = Play.Do("tap 460 20", "tap 460 20", "wait 1");
 		Assert.Contains("label \"Tap 100 times on the football ball\\nand FBPT will be 0.2\"", screen);
 		screen = Play.Do("tap 20 20", "tap 20 20", "wait 1", "tap 240 400", "wait 1", "tap 460 20", "tap 460 20", "wait 1");
@@ -76,7 +67,7 @@ public class ScreenTests
 	[InlineData(1000000, 0, "11111110000", 100000)]
 	public void EachThresholdUnlocksItsAchievementsAndValuePerTap(double _taps, double _total, string _unlocked, float _valuePerTap)
 	{
-		StartWith("0", _total.ToString(), _taps.ToString());
+		Play.StartWith("0", _total.ToString(), _taps.ToString());
 		Play.Do("wait 1");
 		clickerScript game = GameObject.Find("Main Camera").GetComponent<clickerScript>();
 		Assert.Equal(_unlocked, string.Concat(game.AchievBoolean.Take(11).Select(unlocked => unlocked ? "1" : "0")));
@@ -86,7 +77,7 @@ public class ScreenTests
 	[Fact]
 	public void StatsShowTheCountsTapsStuffFbpsFbptAndTheStartDate()
 	{
-		StartWith("20", "30", "0");
+		Play.StartWith("20", "30", "0");
 		Play.Do(Enumerable.Repeat("tap 240 400", 5).ToArray());
 		Play.Do("tap 460 20", "wait 1", "tap 400 270", "tap 460 20");
 		string screen = Play.Do("tap 460 20", "wait 1");

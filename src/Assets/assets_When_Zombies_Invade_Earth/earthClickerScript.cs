@@ -2234,6 +2234,9 @@ new Rect(0, 0, 0, 36 * Grid.Unit(1)), 3);
         
       }
       
+      if(Grid.ButtonString(0,9,20,4,resetString))
+        resetBool = true;
+
       if(resetBool == x )
       {
         skinOption.label.fontSize = (int)Grid.Unit(1.5f);
