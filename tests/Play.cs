@@ -4,6 +4,7 @@ using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using UnityEngine;
 using Xunit;
@@ -13,7 +14,9 @@ using Xunit;
 // Starts level001 as the example builds it, with a fresh save, and types the console's commands.
 public static class Play
 {
-	static Play()
+	// the scenes, registered as the example does when this assembly loads
+	[ModuleInitializer]
+	internal static void Register()
 	{
 		Scenes.Register();
 	}
