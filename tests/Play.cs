@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Net;
-using System.Net.Http;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -38,6 +36,7 @@ public static class Play
 		if (server == null)
 		{
 			server = "http://127.0.0.1:" + FreePort();
+			Environment.SetEnvironmentVariable("http_proxy", server);
 			string[] arguments = { "--urls", server, "--Logging:LogLevel:Default=Warning" };
 			Thread thread = new Thread(() => Assembly.Load("Backend").EntryPoint.Invoke(null, new object[] { arguments }));
 			thread.IsBackground = true;
@@ -53,22 +52,16 @@ public static class Play
 	// a page of the game's server, posted by hand for this device or another
 	public static string Post(string _page, params string[] _fields)
 	{
-		Dictionary<string, string> form = new Dictionary<string, string> { { "deviceId", SystemInfo.deviceUniqueIdentifier } };
+		WWWForm form = new WWWForm();
+		if (Array.IndexOf(_fields, "deviceId") < 0)
+		{
+			form.AddField("deviceId", SystemInfo.deviceUniqueIdentifier);
+		}
 		for (int i = 0; i < _fields.Length; i += 2)
 		{
-			form[_fields[i]] = _fields[i + 1];
+			form.AddField(_fields[i], _fields[i + 1]);
 		}
-		using (HttpClient client = new HttpClient(new HttpClientHandler { UseProxy = false }))
-		{
-			try
-			{
-				return client.PostAsync(server + "/Unity3D/soccer/" + _page, new FormUrlEncodedContent(form)).Result.Content.ReadAsStringAsync().Result;
-			}
-			catch (AggregateException)
-			{
-				return "";
-			}
-		}
+		return new WWW("http://www.clicker-backend.example/Unity3D/soccer/" + _page, form).text;
 	}
 
 	// a new player: no save here, the device unknown to the server; then the main screen
