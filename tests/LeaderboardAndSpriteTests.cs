@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -24,6 +25,16 @@ public class LeaderboardAndSpriteTests
 		Assert.Contains("label \"900\" 36,104 408x120\nlabel \"20\" 36,128 408x120\nlabel \"5\" 36,152 408x120\nlabel \"0\" 36,176", screen);
 		Assert.Contains("label \"2<color=#01a451> / </color>3\" 36,416", screen);
 		Assert.Contains("label \"20\" 36,512", screen);
+	}
+
+	[Fact]
+	public void WhenTheServerNoLongerAnswersTheLeaderboardStillLoads()
+	{
+		Play.Start();
+		Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + Play.FreePort());
+		string screen = Play.Do("tap 20 20", "tap 20 20", "wait 1");
+		Assert.DoesNotContain("loading...", screen);
+		Assert.Contains("label \"<color=#01a451> / </color>\" 36,533", screen);
 	}
 
 	[Fact]

@@ -3,6 +3,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Text;
 using System.Threading;
 using UnityEngine;
 using Xunit;
@@ -89,6 +90,32 @@ public static class Play
 		Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + FreePort());
 		PlayerPrefs.DeleteAll();
 		return Engine.Start("level001");
+	}
+
+	// a server that answers the given pages as given, and the others with nothing
+	public static string StartWithServerAnswering(params string[] _pagesAndAnswers)
+	{
+		string address = "http://127.0.0.1:" + FreePort() + "/";
+		HttpListener listener = new HttpListener();
+		listener.Prefixes.Add(address.Replace("127.0.0.1", "*"));
+		listener.Start();
+		Thread thread = new Thread(() =>
+		{
+			while (true)
+			{
+				HttpListenerContext context = listener.GetContext();
+				int page = Array.IndexOf(_pagesAndAnswers, context.Request.Url.Segments[context.Request.Url.Segments.Length - 1]);
+				byte[] answer = Encoding.UTF8.GetBytes(page < 0 ? "" : _pagesAndAnswers[page + 1]);
+				context.Response.OutputStream.Write(answer, 0, answer.Length);
+				context.Response.Close();
+			}
+		});
+		thread.IsBackground = true;
+		thread.Start();
+		Environment.SetEnvironmentVariable("http_proxy", address);
+		PlayerPrefs.DeleteAll();
+		Engine.Start("level001");
+		return Do("wait 1");
 	}
 
 	public static string Do(params string[] _commands)

@@ -125,7 +125,7 @@ public class SaveTests
 		Play.Do("tap 460 20", "wait 1", "tap 400 270", "wait 1", "swipe 400 200 50 200", "wait 1", "tap 400 270");
 		Assert.Contains("label \"OWN : 2\" 12,245", Play.Do("pause"));
 		Assert.Contains("sound soundAwake2", Play.Do("resume"));
-		Assert.Contains("label \"OWN : 1\" 12,245", Play.Do("wait 1", "tap 460 20", "wait 1"));
+		Assert.Contains("label \"OWN : 2\" 12,245", Play.Do("wait 1", "tap 460 20", "wait 1"));
 	}
 
 	[Fact]

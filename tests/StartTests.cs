@@ -17,4 +17,12 @@ public class StartTests
 		Assert.Contains("label \"NO CONNECTION FOUND\"", screen);
 		Assert.DoesNotContain("error", screen);
 	}
+
+	[Fact]
+	public void AnUnreadableAnswerOfTheServerIsNoConnectionAndOverwritesNothingThere()
+	{
+		Assert.Contains("label \"NO CONNECTION FOUND\"", Play.StartWithServerAnswering("checkTimeStamp.php", "<html>Internal Server Error</html>", "loadingCounters.php", "20$30$4", "insertTimeStamp.php", "connectionEnabled"));
+		Assert.Contains("label \"NO CONNECTION FOUND\"", Play.StartWithServerAnswering("checkTimeStamp.php", "5", "loadingCounters.php", "20$3", "insertTimeStamp.php", "connectionEnabled"));
+		Assert.Contains("label \"NO CONNECTION FOUND\"", Play.StartWithServerAnswering("checkTimeStamp.php", "5", "loadingCounters.php", "20$30$<html>", "insertTimeStamp.php", "connectionEnabled"));
+	}
 }

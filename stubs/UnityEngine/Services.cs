@@ -171,6 +171,9 @@ namespace UnityEngine
 	{
 		public string text = "";
 
+		// null, or why the request failed
+		public string error;
+
 		public WWW(string _url, WWWForm _form)
 		{
 			string proxy = Environment.GetEnvironmentVariable("http_proxy");
@@ -184,10 +187,16 @@ namespace UnityEngine
 			{
 				try
 				{
-					text = client.PostAsync(_url, new FormUrlEncodedContent(_form.fields)).Result.Content.ReadAsStringAsync().Result;
+					HttpResponseMessage response = client.PostAsync(_url, new FormUrlEncodedContent(_form.fields)).Result;
+					text = response.Content.ReadAsStringAsync().Result;
+					if (!response.IsSuccessStatusCode)
+					{
+						error = (int)response.StatusCode + " " + response.ReasonPhrase;
+					}
 				}
-				catch (AggregateException)
+				catch (AggregateException exception)
 				{
+					error = exception.InnerException.Message;
 				}
 			}
 		}

@@ -184,8 +184,8 @@ yield return w;
 }
 
 public IEnumerator InsertTimeStamp() {
-tempSendToServerGeneralCounter = (Mathf.Round((float)(generalCounter * 10))) / 10;
-tempSendToServerGeneralCounterThisGame = (Mathf.Round((float)(generalCounterThisGame * 10))) / 10;
+tempSendToServerGeneralCounter = (Math.Round(generalCounter * 10)) / 10;
+tempSendToServerGeneralCounterThisGame = (Math.Round(generalCounterThisGame * 10)) / 10;
 
 //en premier on spécifie l'adresse de notre script PHP
 WWWForm form = new WWWForm();
@@ -226,7 +226,8 @@ if (checkTimeStampFromServer == "")
   
   if(checkTimeStampFromServer != "-2" && checkTimeStampFromServer != "")
     {
-  checkTimeStampFromStringToDouble = Convert.ToDouble(checkTimeStampFromServer);
+  if(!Double.TryParse(checkTimeStampFromServer, out checkTimeStampFromStringToDouble)) //reponse illisible : comme sans connexion
+    checkTimeStampFromServer = "-2";
     }
   
 
@@ -241,6 +242,11 @@ WWW z = new WWW("http://www.clicker-backend.example/Unity3D/soccer/loadingCounte
 yield return z;
 
 tempValueFromServer = z.text.Split('$');
+if(tempValueFromServer.Length < 3) //reponse illisible : comme sans connexion
+	{
+	connectionEnabled = false;
+	yield break;
+	}
 tempGeneralCounterFromServer = tempValueFromServer[0];
 tempGeneralCounterTotalFromServer = tempValueFromServer[1];
 tempTapOnEarthFromServer = tempValueFromServer[2];
@@ -258,9 +264,11 @@ if (tempTapOnEarthFromServer == "")
   tempTapOnEarthFromServer = "0.0";
     }
 
-generalCounter = Convert.ToDouble(tempGeneralCounterFromServer);
-generalCounterThisGame = Convert.ToDouble(tempGeneralCounterTotalFromServer);
-totalClickOnEarth = Convert.ToDouble(tempTapOnEarthFromServer);
+if(!Double.TryParse(tempGeneralCounterFromServer, out generalCounter) || !Double.TryParse(tempGeneralCounterTotalFromServer, out generalCounterThisGame) || !Double.TryParse(tempTapOnEarthFromServer, out totalClickOnEarth))
+	{
+	connectionEnabled = false;
+	yield break;
+	}
 
 if(AchievBoolean[10] == x)
 	 tempCalculDifferenceDuringAbsence = 0.50f * ( checkTimeStampFromStringToDouble * totalOwnedZPSForEachStuff );  
@@ -292,9 +300,12 @@ yield return z;
 
 tempValueFromServer = z.text.Split('$');
 print("z = " + z.text);
+if(tempValueFromServer.Length > 2) //sinon reponse illisible
+	{
 tempGeneralCounterFromServer = tempValueFromServer[0];
 tempGeneralCounterTotalFromServer = tempValueFromServer[1];
 tempTapOnEarthFromServer = tempValueFromServer[2];
+	}
 
 if (tempGeneralCounterFromServer == "")
     {
@@ -310,9 +321,9 @@ if (tempTapOnEarthFromServer == "")
     }
 
 
-generalCounterForRank = Convert.ToDouble(tempGeneralCounterFromServer);
-generalCounterThisGameForRank = Convert.ToDouble(tempGeneralCounterTotalFromServer);
-totalClickOnEarthForRank = Convert.ToDouble(tempTapOnEarthFromServer);
+Double.TryParse(tempGeneralCounterFromServer, out generalCounterForRank);
+Double.TryParse(tempGeneralCounterTotalFromServer, out generalCounterThisGameForRank);
+Double.TryParse(tempTapOnEarthFromServer, out totalClickOnEarthForRank);
 
 generalCounterForRank = generalCounter ;
 generalCounterThisGameForRank = generalCounterThisGame ;
@@ -405,10 +416,13 @@ yield return zzz;
 
 string stringSplit = zzz.text;
 tempValueForLeaderBoardPos = stringSplit.Split('$');
+if(tempValueForLeaderBoardPos.Length > 3) //sinon reponse illisible
+	{
 yourPositionForGeneralCounter = tempValueForLeaderBoardPos[0];
 yourPositionForGeneralCounterThisGame = tempValueForLeaderBoardPos[1];
 yourPositionForTotalClickOnEarth = tempValueForLeaderBoardPos[2];
 totalNumberOfPLayers = tempValueForLeaderBoardPos[3];
+	}
 
 
 waitForServer ++;
@@ -421,6 +435,7 @@ WWWForm form = new WWWForm();
 form.AddField("deviceId", SystemInfo.deviceUniqueIdentifier);
 WWW x = new WWW("http://www.clicker-backend.example/Unity3D/soccer/resetData.php", form);
 yield return x;
+ifReset = x.error == null; //le serveur n'a pas efface : pas de reset
 }
 
 
@@ -433,6 +448,7 @@ yield return StartCoroutine( CheckTimeStamp());
 if( checkTimeStampFromServer != "-2" && checkTimeStampFromServer != "-10" )
 	{
 	yield return StartCoroutine( LoadingCounters());
+	if(connectionEnabled) //sinon on n'ecrase pas les compteurs du serveur
 	yield return StartCoroutine( InsertTimeStamp());
     }
 
@@ -765,7 +781,7 @@ public void Update()
 {
 bool x = true;
 
-if(waitForServer == 5 && choiceContainer == Containers.Rank6)
+if(waitForServer >= 5 && choiceContainer == Containers.Rank6)
     {
     leaderLoaded = true;
     }
@@ -774,7 +790,7 @@ else
     leaderLoaded = false;
     }
 
-if(waitForServer == 5 && choiceContainer != Containers.Rank6)
+if(waitForServer >= 5 && choiceContainer != Containers.Rank6)
     {
     waitForServer = 0;
     }
@@ -2384,6 +2400,8 @@ ifReset = true;
 audio.PlayOneShot(soundReset);
 
 yield return StartCoroutine(ResetFromServer());
+if(ifReset == false)
+	yield break;
  PlayerPrefs.DeleteAll();
  Application.LoadLevel("level001");
 
@@ -2392,6 +2410,8 @@ public void OnApplicationPause(bool pause)
 {
 if(pause == true) 
 	{
+	if(letsPlay == true && !ifSaved) //sauvegarde avant l'arriere-plan
+		SavePlayerPrefs();
 	canCheckFromPause = true;
 	letsPlay = false;
 	}
