@@ -18,7 +18,7 @@ public class spriteBehaviorHumanToZombie : UnityEngine.MonoBehaviour
 	{
 		if (isActivated)
 		{
-			gameObject.transform.Translate(new UnityEngine.Vector3(xTranslate, yTranslate, ((float) (0))).normalized*UnityEngine.Time.deltaTime*Grid.Unit(((float) (15))));
+			gameObject.transform.Translate(new UnityEngine.Vector3(xTranslate, yTranslate, 0).normalized*UnityEngine.Time.deltaTime*Grid.Unit(15));
 		}
 		if (!(gameObject.transform.position.x <= UnityEngine.Screen.width + transform.localScale.x))
 		{
@@ -43,28 +43,25 @@ public class spriteBehaviorHumanToZombie : UnityEngine.MonoBehaviour
 		gameObject.SetActive(true);
 		SpriteImporter spriteImporter = ((SpriteImporter) UnityEngine.GameObject.Find("Main Camera").GetComponent(typeof(SpriteImporter)));
 		((SpriteAnimator) this.GetComponent(typeof(SpriteAnimator))).sprites = spriteImporter.humanToZombie;
-		float num = Grid.Unit(((float) (10)));
-		UnityEngine.Vector3 vector = gameObject.transform.position;
-		vector.x = num;
-		gameObject.transform.position = vector;
-		int num3 = UnityEngine.Screen.height/2;
-		UnityEngine.Vector3 vector3 = gameObject.transform.position;
-		vector3.y = num3;
-		gameObject.transform.position = vector3;
+		UnityEngine.Vector3 centredX = gameObject.transform.position;
+		centredX.x = Grid.Unit(10);
+		gameObject.transform.position = centredX;
+		UnityEngine.Vector3 centredY = gameObject.transform.position;
+		centredY.y = UnityEngine.Screen.height/2;
+		gameObject.transform.position = centredY;
 		xTranslate = UnityEngine.Random.Range(-1f, 1.01f);
 		yTranslate = UnityEngine.Random.Range(-1f, 1.01f);
-		int num5 = UnityEngine.Random.Range(0, 360);
-		UnityEngine.Vector3 vector5 = gameObject.transform.eulerAngles;
-		vector5.z = num5;
-		gameObject.transform.eulerAngles = vector5;
+		UnityEngine.Vector3 angles = gameObject.transform.eulerAngles;
+		angles.z = UnityEngine.Random.Range(0, 360);
+		gameObject.transform.eulerAngles = angles;
 		StartCoroutine(GestionAnimation());
 		isActivated = true;
 	}
 	
 	public virtual System.Collections.IEnumerator GestionAnimation()
 	{
-		yield return new UnityEngine.WaitForSeconds(((float) (0.4f)));
-		yield return StartCoroutine(((SpriteAnimator) gameObject.GetComponent(typeof(SpriteAnimator))).Single(((int) (1)), false));
+		yield return new UnityEngine.WaitForSeconds(0.4f);
+		yield return StartCoroutine(((SpriteAnimator) gameObject.GetComponent(typeof(SpriteAnimator))).Single(1, false));
 		SpriteImporter spriteImporter = ((SpriteImporter) UnityEngine.GameObject.Find("Main Camera").GetComponent(typeof(SpriteImporter)));
 		((SpriteAnimator) this.GetComponent(typeof(SpriteAnimator))).sprites = spriteImporter.humanToZombieBlood;
 		yield return StartCoroutine(((SpriteAnimator) gameObject.GetComponent(typeof(SpriteAnimator))).Loop());

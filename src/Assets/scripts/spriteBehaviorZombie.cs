@@ -18,7 +18,7 @@ public class spriteBehaviorZombie : UnityEngine.MonoBehaviour
 	{
 		if (isActivated)
 		{
-			gameObject.transform.Translate(new UnityEngine.Vector3(xTranslate, yTranslate, ((float) (0))).normalized*UnityEngine.Time.deltaTime*Grid.Unit(((float) (15))));
+			gameObject.transform.Translate(new UnityEngine.Vector3(xTranslate, yTranslate, 0).normalized*UnityEngine.Time.deltaTime*Grid.Unit(15));
 		}
 		if (!(gameObject.transform.position.x <= UnityEngine.Screen.width + transform.localScale.x))
 		{
@@ -41,20 +41,17 @@ public class spriteBehaviorZombie : UnityEngine.MonoBehaviour
 	public virtual void Activate()
 	{
 		gameObject.SetActive(true);
-		float num = Grid.Unit(((float) (10)));
-		UnityEngine.Vector3 vector = gameObject.transform.position;
-		vector.x = num;
-		gameObject.transform.position = vector;
-		int num3 = UnityEngine.Screen.height/2;
-		UnityEngine.Vector3 vector3 = gameObject.transform.position;
-		vector3.y = num3;
-		gameObject.transform.position = vector3;
+		UnityEngine.Vector3 centredX = gameObject.transform.position;
+		centredX.x = Grid.Unit(10);
+		gameObject.transform.position = centredX;
+		UnityEngine.Vector3 centredY = gameObject.transform.position;
+		centredY.y = UnityEngine.Screen.height/2;
+		gameObject.transform.position = centredY;
 		xTranslate = UnityEngine.Random.Range(-1f, 1.01f);
 		yTranslate = UnityEngine.Random.Range(-1f, 1.01f);
-		int num5 = UnityEngine.Random.Range(0, 360);
-		UnityEngine.Vector3 vector5 = gameObject.transform.eulerAngles;
-		vector5.z = num5;
-		gameObject.transform.eulerAngles = vector5;
+		UnityEngine.Vector3 angles = gameObject.transform.eulerAngles;
+		angles.z = UnityEngine.Random.Range(0, 360);
+		gameObject.transform.eulerAngles = angles;
 		isActivated = true;
 	}
 	

@@ -25,11 +25,10 @@ public class testAnimation : UnityEngine.MonoBehaviour
 		SpriteImporter spriteImporter = ((SpriteImporter) UnityEngine.GameObject.Find("Main Camera").GetComponent(typeof(SpriteImporter)));
 		for (int i = 0; i < nbrZombie; i++)
 		{
-			zombieGO[i] = EzSprite.CreateAnimate(spriteImporter.zombie, "Zombie", new UnityEngine.Vector2(((float) (3)), ((float) (3))), new UnityEngine.Vector3(((float) (10)), ((float) (5)), ((float) (1))));
-			int num = UnityEngine.Screen.height/2;
-			UnityEngine.Vector3 vector = zombieGO[i].transform.position;
-			vector.y = num;
-			zombieGO[i].transform.position = vector;
+			zombieGO[i] = EzSprite.CreateAnimate(spriteImporter.zombie, "Zombie", new UnityEngine.Vector2(3, 3), new UnityEngine.Vector3(10, 5, 1));
+			UnityEngine.Vector3 position = zombieGO[i].transform.position;
+			position.y = UnityEngine.Screen.height/2;
+			zombieGO[i].transform.position = position;
 			StartCoroutine(((SpriteAnimator) zombieGO[i].GetComponent(typeof(SpriteAnimator))).Loop());
 			xTranslate[i] = UnityEngine.Random.Range(-1f, 1.01f);
 			yTranslate[i] = UnityEngine.Random.Range(-1f, 1.01f);
@@ -40,7 +39,7 @@ public class testAnimation : UnityEngine.MonoBehaviour
 	{
 		for (int i = 0; i < nbrZombie; i++)
 		{
-			zombieGO[i].transform.Translate(new UnityEngine.Vector3(xTranslate[i], yTranslate[i], ((float) (0))).normalized*UnityEngine.Time.deltaTime*speed);
+			zombieGO[i].transform.Translate(new UnityEngine.Vector3(xTranslate[i], yTranslate[i], 0).normalized*UnityEngine.Time.deltaTime*speed);
 		}
 	}
 	
