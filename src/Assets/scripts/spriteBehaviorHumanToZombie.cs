@@ -74,8 +74,4 @@ public class spriteBehaviorHumanToZombie : UnityEngine.MonoBehaviour
 		clickScriptMonster.humanToZombieGO.Add(gameObject);
 		gameObject.SetActive(false);
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

@@ -62,8 +62,4 @@ public class spriteBehaviorZombie : UnityEngine.MonoBehaviour
 		clickScriptMonster.zombieGO.Add(gameObject);
 		gameObject.SetActive(false);
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

@@ -42,8 +42,4 @@ public class testAnimation : UnityEngine.MonoBehaviour
 			zombieGO[i].transform.Translate(new UnityEngine.Vector3(xTranslate[i], yTranslate[i], 0).normalized*UnityEngine.Time.deltaTime*speed);
 		}
 	}
-	
-	public virtual void Main()
-	{
-	}
 }
