@@ -9,11 +9,11 @@ public static class EzSprite
 		{
 			GameObject gameObject = new GameObject();
 			gameObject.name = _name;
-			SpriteRenderer spriteRenderer = (SpriteRenderer)gameObject.AddComponent(typeof(SpriteRenderer));
+			gameObject.AddComponent(typeof(SpriteRenderer));
 			SpriteAnimator spriteAnimator = (SpriteAnimator)gameObject.AddComponent(typeof(SpriteAnimator));
 			spriteAnimator.InitWithSprites(_sprites);
-			Scale(gameObject, new Vector2(_scale.x, _scale.y));
-			Position(gameObject, new Vector3(_pos.x, _pos.y, _pos.z));
+			Scale(gameObject, _scale);
+			Position(gameObject, _pos);
 			return gameObject;
 		}
 		Debug.LogError("Please add the sprites for " + _name);
@@ -35,8 +35,8 @@ public static class EzSprite
 		gameObject.name = _name;
 		SpriteRenderer spriteRenderer = (SpriteRenderer)gameObject.AddComponent(typeof(SpriteRenderer));
 		spriteRenderer.sprite = _sprite;
-		Scale(gameObject, new Vector2(_scale.x, _scale.y));
-		Position(gameObject, new Vector3(_pos.x, _pos.y, _pos.z));
+		Scale(gameObject, _scale);
+		Position(gameObject, _pos);
 		return gameObject;
 	}
 

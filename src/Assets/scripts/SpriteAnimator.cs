@@ -56,7 +56,7 @@ public class SpriteAnimator : MonoBehaviour
 		isLooping = true;
 		startingTime = Time.time;
 		animMustPlay = true;
-		while (isLooping && animMustPlay && (bool)spriteRenderer)
+		while (isLooping && animMustPlay && spriteRenderer)
 		{
 			counter = (int)((Time.time - startingTime) * framesPerSecond);
 			index = counter % sprites.Length;
@@ -90,7 +90,7 @@ public class SpriteAnimator : MonoBehaviour
 	{
 		animMustPlay = true;
 		startingTime = Time.time;
-		while (!((Time.time - startingTime) * framesPerSecond >= (float)(totalFrame * _times)) && animMustPlay && (bool)spriteRenderer)
+		while (!((Time.time - startingTime) * framesPerSecond >= totalFrame * _times) && animMustPlay && spriteRenderer)
 		{
 			counter = (int)((Time.time - startingTime) * framesPerSecond);
 			index = counter % sprites.Length;
