@@ -235,7 +235,6 @@ if (checkTimeStampFromServer == "")
 
 public IEnumerator LoadingCounters() {
 //on spécifie l'adresse de notre script PHP
-bool x = true ;
 WWWForm form = new WWWForm();
 form.AddField("deviceId", SystemInfo.deviceUniqueIdentifier);
 WWW z = new WWW("http://www.clicker-backend.example/Unity3D/soccer/loadingCounters.php", form);
@@ -270,13 +269,13 @@ if(!Double.TryParse(tempGeneralCounterFromServer, out generalCounter) || !Double
 	yield break;
 	}
 
-if(AchievBoolean[10] == x)
+if(AchievBoolean[10])
 	 tempCalculDifferenceDuringAbsence = 0.50f * ( checkTimeStampFromStringToDouble * totalOwnedZPSForEachStuff );  
-  else if(AchievBoolean[9] == x)
+  else if(AchievBoolean[9])
 	tempCalculDifferenceDuringAbsence = 0.25f * ( checkTimeStampFromStringToDouble * totalOwnedZPSForEachStuff ); 
-  else if(AchievBoolean[8] == x)
+  else if(AchievBoolean[8])
 	tempCalculDifferenceDuringAbsence = 0.1f * ( checkTimeStampFromStringToDouble * totalOwnedZPSForEachStuff ); 
-  else if(AchievBoolean[7] == x)
+  else if(AchievBoolean[7])
 	tempCalculDifferenceDuringAbsence = 0.05f * ( checkTimeStampFromStringToDouble * totalOwnedZPSForEachStuff ); 
 	else
 	tempCalculDifferenceDuringAbsence = 0;
@@ -715,10 +714,9 @@ if (firstLunching == 0 )
 //*********************************  LOADING DE PREMIER AFFICHAGE   **********************************
 public void LoadingAwake()
 {
-	bool x = true;
 	
 //appel de la création des zombies de départ qu'une fois
-	if(loadingAwakeJustForBegining == x)
+	if(loadingAwakeJustForBegining)
 		{
 		CallZombieInit();
 		CallHumanToZombieInit();
@@ -779,7 +777,6 @@ public void TouchSave()
 //*********************** VERIFIE POUR CHAQUE FRAMES    *************************
 public void Update()
 {
-bool x = true;
 
 if(waitForServer >= 5 && choiceContainer == Containers.Rank6)
     {
@@ -799,7 +796,7 @@ if(waitForServer >= 5 && choiceContainer != Containers.Rank6)
 
 
 //teste les touches en chaque frames
-if(letsPlay == x )//empeche de cliquer avant qu'on puisse vraiment cliquer
+if(letsPlay)//empeche de cliquer avant qu'on puisse vraiment cliquer
   { 
    if(!ifSaved)//la sauvegarde est désactivé parfois
     {
@@ -874,7 +871,6 @@ generalCounterThisGameForDisplayInLB =  tempSendToServerGeneralCounterThisGame.T
 public IEnumerator CheckAchievement()
 {
 
-bool x = true;
 
 while(true) //boucle infinie pr checker les achievements
 	{
@@ -980,19 +976,19 @@ while(true) //boucle infinie pr checker les achievements
 		}
 
 	
-	if(AchievBoolean[6] == x)
+	if(AchievBoolean[6])
 		tempClickValue = 100000;
-	else if(AchievBoolean[5] == x)
+	else if(AchievBoolean[5])
 		tempClickValue = 10000;
-	else if(AchievBoolean[4] == x)
+	else if(AchievBoolean[4])
 		tempClickValue = 1000;
-	else if(AchievBoolean[3] == x)
+	else if(AchievBoolean[3])
 		tempClickValue = 100; 
-	else if(AchievBoolean[2] == x)
+	else if(AchievBoolean[2])
 		tempClickValue = 5;
-	else if(AchievBoolean[1] == x)
+	else if(AchievBoolean[1])
 		tempClickValue = 1;
-	else if(AchievBoolean[0] == x)
+	else if(AchievBoolean[0])
 		tempClickValue = 0.2f;
 	else
 		tempClickValue = 0.1f;
@@ -1004,11 +1000,10 @@ while(true) //boucle infinie pr checker les achievements
 
 public IEnumerator WaitTimeForDisplayZombieEarnedPourAffichage() //lance l'affichage des zombies gagnés sur la page principale
 {
-bool x = true;
 while(true)
 	{
 	yield return new WaitForSeconds(1);
-	if(choiceContainer == Containers.Main1 && boolForEarnedDisplay == x )
+	if(choiceContainer == Containers.Main1 && boolForEarnedDisplay)
   		{
 		StartCoroutine( WaitTimeForDisplayZombieEarned());
 		}
@@ -1021,12 +1016,11 @@ while(true)
 
 public IEnumerator EverySecond() //appelle toute les secondes le calcul des zombi recu
 {
-bool x = true;
 
 while(true)
 	{
 	yield return new WaitForSeconds(1);
-	if(letsPlay == x )//empeche de cliquer avant qu'on puisse vraiment cliquer
+	if(letsPlay)//empeche de cliquer avant qu'on puisse vraiment cliquer
   		{
 		ProductionOfZombiesPerSec();
 		}
@@ -1093,11 +1087,10 @@ return (float)(ShopOwned[_index] * ((ShopNameZPS[_index] + additionnerZPS[_index
 //*********************** AUTO SAUVEGARDE    *************************
 public IEnumerator Autosave()
 {
- bool x = true;
 compteurSave = sliderValue;
 while(true)
 {
-if(letsPlay == x && !ifSaved) 
+if(letsPlay && !ifSaved) 
   {
   yield return new WaitForSeconds(1);
   compteurSave = compteurSave - 1;
@@ -1119,9 +1112,7 @@ else
 //*********************** METS DANS PLAYERPREFS (save)   *****************************
 public void SavePlayerPrefs()
 {
-bool eu = true;
-
-if(ifReset != eu)
+if(!ifReset)
 	{
 	PlayerPrefs.SetInt("firstLunchingPref",firstLunching);
 	PlayerPrefs.SetFloat("totalOwnedZPSForEachStuffPref",totalOwnedZPSForEachStuff);
@@ -1241,12 +1232,11 @@ IfReset(); //affiche en permanance RESET IN PROGRESS SI c'est le moment de reset
 
 public void IfSaved()
 {
-bool x = true;
 
 GUI.skin = skinEarthBtn;
 skinEarthBtn.label.fontSize = (int)Grid.Unit(0.8f);
 
-       if(ifSaved == x)
+       if(ifSaved)
         {
        GUI.DrawTexture(new Rect(Grid.Unit(0),Grid.Unit(2.2f),Grid.Unit(20),Grid.Unit(2)),greyTexture);
        Grid.LabelString (1.5f, 2.6f, 17, 5, "SAVE IN PROGRESS...DON'T QUIT");
@@ -1256,12 +1246,11 @@ skinEarthBtn.label.fontSize = (int)Grid.Unit(0.8f);
 
 public void IfReset()
 {
-bool x = true;
 
 GUI.skin = skinEarthBtn;
 skinEarthBtn.label.fontSize = (int)Grid.Unit(0.8f);
 
-       if(ifReset == x)
+       if(ifReset)
         {
        GUI.DrawTexture(new Rect(Grid.Unit(0),Grid.Unit(2.2f),Grid.Unit(20),Grid.Unit(2)),redTexture);
        Grid.LabelString (1.5f, 2.6f, 17, 5, "RESET IN PROGRESS...DON'T QUIT");
@@ -1271,10 +1260,9 @@ skinEarthBtn.label.fontSize = (int)Grid.Unit(0.8f);
 
 public void General()
 {
-bool x = true;
 
 checkContainer(); //verifier la variable choiceContainer
-if(letsPlay == x) //plus de ligne si tut pas fait
+if(letsPlay) //plus de ligne si tut pas fait
  {
   GUI.DrawTexture(new Rect(Grid.Unit(0), Grid.Unit(2), Grid.Unit(20),Grid.Unit(1)/5),whiteTexture);
   GUI.DrawTexture(new Rect(Grid.Unit(1.5f),Grid.Unit(0),Grid.Unit(1)/5,Grid.Unit(2)),whiteTexture);
@@ -1406,7 +1394,6 @@ public void checkContainer()
 //*********************** Fonction pour le CONTAINER 0 = NOTHING   ---- demarrage de Lunch ----- *************************
 public void NothingContainerF()
 {
-bool x = true;
 
 GUI.skin = skinEarthBtn;
 skinEarthBtn.label.fontSize = (int)Grid.Unit(1);
@@ -1417,7 +1404,7 @@ Grid.LabelDrawTexture(0,0,20,Screen.height, blackTexture );
 
 Grid.LabelTexture( 1.5f,2,17,17 , titre );
 
-if(checkTimeStampFromServer != "-2" && connectionEnabled == x) //en attendant d'avoir le checkTimeStamp qui est convertible en double
+if(checkTimeStampFromServer != "-2" && connectionEnabled) //en attendant d'avoir le checkTimeStamp qui est convertible en double
  {
 Grid.LabelString(1.5f,16,17,5, "LOADING" + pointsString );
 
@@ -1444,7 +1431,7 @@ Grid.LabelString (1.5f, 20, 17, 5, tipChoosed);
 
 
 
-if(letsPlay == x)
+if(letsPlay)
   {
 LoadingAwake(); //appel apres le lancement
 StartCoroutine( CheckAchievement() ); 
@@ -1456,7 +1443,6 @@ StartCoroutine( CheckAchievement() );
 //*********************** Fonction pour le CONTAINER 1 EarthContainerF  ----- PAGE PRINCIPALE ------- *************************
 public void MainContainerF()
 {
-bool x = true;
 
 GUI.BeginGroup( MainContainerFRect.rect );
 GUI.skin = skinEarthBtn;
@@ -1466,9 +1452,9 @@ skinEarthBtn.label.fontSize = (int)Grid.Unit(0.8f);
 
 if(firstLunching == 1 && checkTimeStampFromServer != "-10" && checkTimeStampFromServer != "-1" && checkTimeStampFromServer != "" && checkTimeStampFromServer != "-2" )
 {
-    if(AchievBoolean[10] == x || AchievBoolean[9] == x|| AchievBoolean[8] == x || AchievBoolean[7] == x )
+    if(AchievBoolean[10] || AchievBoolean[9] || AchievBoolean[8] || AchievBoolean[7])
     {
-        if(waitTimeForDisplay == x)
+        if(waitTimeForDisplay)
         {
           if(tempCalculDifferenceDuringAbsence >= 999999999999)
               {//SI CA SORT PAS ASSEZ !!!!!!!
@@ -1721,7 +1707,6 @@ if( generalCounter > 9.999999e36f ) //on est près de l'overflow float
 //*********************** CONTENT AFFICHAGE DU PANNEAU Rank**** DANS = containerF    *************************
 public void RankContent()
 {
-bool x  = true ;
 GUI.skin = skinStat;
 skinStat.label.fontSize = (int)Grid.Unit(0.8f);
 skinStat.label.alignment = TextAnchor.UpperCenter;
@@ -1773,7 +1758,7 @@ Grid.LabelString (1.5f, 15 + y, 17, 5, "9.");
 Grid.LabelString (1.5f, 16 + y, 17, 5, "10.");
 
 
-if(leaderLoaded == x)
+if(leaderLoaded)
     {
     skinStat.label.alignment = TextAnchor.UpperRight;
     
@@ -1815,7 +1800,7 @@ Grid.LabelString (1.5f, 22 + y, 17, 5, "YOUR TOTAL NUMBER OF FOOTBALL BALLS");
 skinStat.label.fontSize = (int)Grid.Unit(0.8f);
 
 
-if(leaderLoaded == x)
+if(leaderLoaded)
     {
     skinStat.label.normal.textColor = new Color32 (255, 255, 255, 255);
     
@@ -1867,7 +1852,7 @@ Grid.LabelString (1.5f, 16 + z, 17, 5, "10.");
 
 
 
-if(leaderLoaded == x)
+if(leaderLoaded)
     {
     skinStat.label.alignment = TextAnchor.UpperRight;
 
@@ -1911,7 +1896,7 @@ skinStat.label.fontSize = (int)Grid.Unit(0.8f);
 
 
 
-if(leaderLoaded == x)
+if(leaderLoaded)
     {
     skinStat.label.normal.textColor = new Color32 (255, 255, 255, 255);
 
@@ -2208,7 +2193,6 @@ GUIDrag.EndScrollView();
 //*********************** CONTENT AFFICHAGE DU OPTION**** DANS = OptionsContainerF    *************************
 public void OptionContent()
 {
-bool x = true;
 
 GUI.skin = skinOption;
 skinOption.label.normal.textColor = new Color32 (128, 128, 128, 255);
@@ -2232,7 +2216,7 @@ new Rect(0, 0, 0, 36 * Grid.Unit(1)), 3);
 
      if(ifReset == false)
       {
-       if(ifSaved == x )
+       if(ifSaved)
         {
         
         skinOption.label.fontSize = (int)Grid.Unit(1.5f);
@@ -2253,7 +2237,7 @@ new Rect(0, 0, 0, 36 * Grid.Unit(1)), 3);
       if(Grid.ButtonString(0,9,20,4,resetString))
         resetBool = true;
 
-      if(resetBool == x )
+      if(resetBool)
       {
         skinOption.label.fontSize = (int)Grid.Unit(1.5f);
 
