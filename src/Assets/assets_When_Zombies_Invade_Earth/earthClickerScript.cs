@@ -339,8 +339,7 @@ form.AddField("deviceId", SystemInfo.deviceUniqueIdentifier);
 WWW z = new WWW("http://www.clicker-backend.example/Unity3D/soccer/loadLeaderBoard.php", form);
 yield return z;
 
-string stringSplit = z.text;
-tempValueForLeaderBoardGC = new UnityScript.Lang.Array(stringSplit.Split('$'));
+tempValueForLeaderBoardGC = new UnityScript.Lang.Array(z.text.Split('$'));
 tempValueForLeaderBoardGC.RemoveAt(tempValueForLeaderBoardGC.length-1);
 if(tempValueForLeaderBoardGC.length < 10)
 { 
@@ -362,8 +361,7 @@ form.AddField("deviceId", SystemInfo.deviceUniqueIdentifier);
 WWW zz = new WWW("http://www.clicker-backend.example/Unity3D/soccer/loadLeaderBoardTG.php", form);
 yield return zz;
 
-string stringSplit = zz.text;
-tempValueForLeaderBoardGCTG = new UnityScript.Lang.Array(stringSplit.Split('$'));
+tempValueForLeaderBoardGCTG = new UnityScript.Lang.Array(zz.text.Split('$'));
 tempValueForLeaderBoardGCTG.RemoveAt(tempValueForLeaderBoardGCTG.length-1);
 if(tempValueForLeaderBoardGCTG.length < 10)
 { 
@@ -387,8 +385,7 @@ form.AddField("deviceId", SystemInfo.deviceUniqueIdentifier);
 WWW zzz = new WWW("http://www.clicker-backend.example/Unity3D/soccer/loadLeaderBoardTap.php", form);
 yield return zzz;
 
-string stringSplit = zzz.text;
-tempValueForLeaderBoardTap = new UnityScript.Lang.Array(stringSplit.Split('$'));
+tempValueForLeaderBoardTap = new UnityScript.Lang.Array(zzz.text.Split('$'));
 tempValueForLeaderBoardTap.RemoveAt(tempValueForLeaderBoardTap.length-1);
 if(tempValueForLeaderBoardTap.length < 10)
 { 
@@ -413,8 +410,7 @@ WWW zzz = new WWW("http://www.clicker-backend.example/Unity3D/soccer/loadLeaderB
 yield return zzz;
 
 
-string stringSplit = zzz.text;
-tempValueForLeaderBoardPos = stringSplit.Split('$');
+tempValueForLeaderBoardPos = zzz.text.Split('$');
 if(tempValueForLeaderBoardPos.Length > 3) //sinon reponse illisible
 	{
 yourPositionForGeneralCounter = tempValueForLeaderBoardPos[0];
@@ -478,8 +474,7 @@ totalClickOnEarth = 0;
 checkTimeStampFromServer = "-10";
 
 //choix de la couleur de fond
-int couleur = 0;
-couleur = UnityEngine.Random.Range(0,3);
+int couleur = UnityEngine.Random.Range(0,3);
 
 if(couleur == 0)
 	camera.backgroundColor = new Color32(1,164,81,255);
@@ -1122,31 +1117,16 @@ if(!ifReset)
 	PlayerPrefs.SetString("startedDatePref",startedDateString);
 	PlayerPrefs.SetInt("sliderValuePref",sliderValue);
 
-	int y;
-	double z = 0;
-	double price = 0;
-	float by = 0;
-	string er;
-	string es;
-	bool et;
-
-	for(y = 0 ; y < nbrShop ; y++)
+	for(int y = 0 ; y < nbrShop ; y++)
 		{
-		z = ShopOwned[y];
-		er = z.ToString("N2");
-		PlayerPrefs.SetString("ownedArray" + y, er);
-		price = ShopPrice[y];
-		es = price.ToString("N2");
-		PlayerPrefs.SetString("priceArray" + y, es);
-		by = multiplierZPS[y];
-		PlayerPrefs.SetFloat("multiplierZPSValue" + y , by);
-		by = additionnerZPS[y];
-		PlayerPrefs.SetFloat("additionnerZPSValue" + y , by);
+		PlayerPrefs.SetString("ownedArray" + y, ShopOwned[y].ToString("N2"));
+		PlayerPrefs.SetString("priceArray" + y, ShopPrice[y].ToString("N2"));
+		PlayerPrefs.SetFloat("multiplierZPSValue" + y , multiplierZPS[y]);
+		PlayerPrefs.SetFloat("additionnerZPSValue" + y , additionnerZPS[y]);
 		}
 		for(int achiev = 0 ; achiev < AchievBoolean.Length ; achiev++)
 			{
-			et = AchievBoolean[achiev];
-			PlayerPrefsX.SetBool("AchievBooleanPref" + achiev , et);
+			PlayerPrefsX.SetBool("AchievBooleanPref" + achiev , AchievBoolean[achiev]);
 			}
 
 
@@ -1185,17 +1165,16 @@ public void LoadPlayerPrefs()
 	for(int x = 0 ; x < nbrShop ; x++)
 		{
 
-		string y = PlayerPrefs.GetString("ownedArray" + x); if (y == "") y = "0"; //cible string nulle et transforme en "0" pour eviter le bug a la conversion from string to double
-		ShopOwned[x] = Convert.ToDouble(y);
-		string z = PlayerPrefs.GetString("priceArray" + x); if (z == "") z = "0"; //cible string nulle et transforme en "0" pour eviter le bug a la conversion from string to double
-		ShopPrice[x] = Convert.ToDouble(z);
+		string owned = PlayerPrefs.GetString("ownedArray" + x); if (owned == "") owned = "0"; //cible string nulle et transforme en "0" pour eviter le bug a la conversion from string to double
+		ShopOwned[x] = Convert.ToDouble(owned);
+		string price = PlayerPrefs.GetString("priceArray" + x); if (price == "") price = "0"; //cible string nulle et transforme en "0" pour eviter le bug a la conversion from string to double
+		ShopPrice[x] = Convert.ToDouble(price);
 		multiplierZPS[x] = PlayerPrefs.GetFloat("multiplierZPSValue" + x);
 		additionnerZPS[x] = PlayerPrefs.GetFloat("additionnerZPSValue" + x);
 		}
 		for(int i = 0 ; i < AchievBoolean.Length ; i++)
 			{
-			bool by = PlayerPrefsX.GetBool("AchievBooleanPref" + i);
-			AchievBoolean[i] = by;
+			AchievBoolean[i] = PlayerPrefsX.GetBool("AchievBooleanPref" + i);
 			}
 
 
@@ -2332,9 +2311,8 @@ public void CallZombiePop()
     {
      if (zombieGO.Count > 0) 
         {
-      GameObject thing = null;
-      thing = zombieGO[0]; //recupere le premier objet zombie présent dans la liste
-      thing.GetComponent<spriteBehaviorZombie>().Activate() ; //sélectionne le script de comportement du zombie
+      GameObject zombie = zombieGO[0]; //recupere le premier objet zombie présent dans la liste
+      zombie.GetComponent<spriteBehaviorZombie>().Activate() ; //sélectionne le script de comportement du zombie
       zombieGO.RemoveAt(0) ; //supprime le premier de la liste
       }
     }
@@ -2368,10 +2346,8 @@ public void CallHumanToZombiePop()
     {
       if (humanToZombieGO.Count > 0) 
           {
-        GameObject thing = null;
-
-          thing = humanToZombieGO[0]; //recupere le premier objet zombie présent dans la liste
-          thing.GetComponent<spriteBehaviorHumanToZombie>().Activate() ; //sélectionne le script de comportement du zombie
+        GameObject humanToZombie = humanToZombieGO[0]; //recupere le premier objet zombie présent dans la liste
+          humanToZombie.GetComponent<spriteBehaviorHumanToZombie>().Activate() ; //sélectionne le script de comportement du zombie
           humanToZombieGO.RemoveAt(0) ; //supprime le premier de la liste
           }
     }
