@@ -179,8 +179,8 @@ public IEnumerator InscriptionDevice() {
 //on spécifie l'adresse de notre script PHP
 WWWForm form = new WWWForm();
 form.AddField("deviceId", SystemInfo.deviceUniqueIdentifier);
-WWW w = new WWW("http://www.clicker-backend.example/Unity3D/soccer/inscriptionDevice.php", form);
-yield return w;
+WWW www = new WWW("http://www.clicker-backend.example/Unity3D/soccer/inscriptionDevice.php", form);
+yield return www;
 }
 
 public IEnumerator InsertTimeStamp() {
@@ -193,9 +193,9 @@ form.AddField("deviceId", SystemInfo.deviceUniqueIdentifier);
 form.AddField("nbrZombie", tempSendToServerGeneralCounter.ToString());
 form.AddField("nbrZombieTotal", tempSendToServerGeneralCounterThisGame.ToString());
 form.AddField("tapOnEarth", totalClickOnEarth.ToString());
-WWW y = new WWW("http://www.clicker-backend.example/Unity3D/soccer/insertTimeStamp.php", form);
-yield return y;
-yFromServer = y.text;
+WWW www = new WWW("http://www.clicker-backend.example/Unity3D/soccer/insertTimeStamp.php", form);
+yield return www;
+yFromServer = www.text;
 if(yFromServer != "connectionEnabled")
 	{   
 	connectionEnabled = false;
@@ -213,10 +213,10 @@ public IEnumerator CheckTimeStamp() {
 //on spécifie l'adresse de notre script PHP
 WWWForm form = new WWWForm();
 form.AddField("deviceId", SystemInfo.deviceUniqueIdentifier);
-WWW w = new WWW("http://www.clicker-backend.example/Unity3D/soccer/checkTimeStamp.php", form);
-yield return w;
+WWW www = new WWW("http://www.clicker-backend.example/Unity3D/soccer/checkTimeStamp.php", form);
+yield return www;
 
-checkTimeStampFromServer = w.text;
+checkTimeStampFromServer = www.text;
 
 
 if (checkTimeStampFromServer == "")
@@ -237,10 +237,10 @@ public IEnumerator LoadingCounters() {
 //on spécifie l'adresse de notre script PHP
 WWWForm form = new WWWForm();
 form.AddField("deviceId", SystemInfo.deviceUniqueIdentifier);
-WWW z = new WWW("http://www.clicker-backend.example/Unity3D/soccer/loadingCounters.php", form);
-yield return z;
+WWW www = new WWW("http://www.clicker-backend.example/Unity3D/soccer/loadingCounters.php", form);
+yield return www;
 
-tempValueFromServer = z.text.Split('$');
+tempValueFromServer = www.text.Split('$');
 if(tempValueFromServer.Length < 3) //reponse illisible : comme sans connexion
 	{
 	connectionEnabled = false;
@@ -294,11 +294,11 @@ form.AddField("deviceId", SystemInfo.deviceUniqueIdentifier);
 form.AddField("nbrZombie", generalCounter.ToString());
 form.AddField("nbrZombieTotal", generalCounterThisGame.ToString());
 form.AddField("tapOnEarth", totalClickOnEarth.ToString());
-WWW z = new WWW("http://www.clicker-backend.example/Unity3D/soccer/loadLeaderBoard.php", form);
-yield return z;
+WWW www = new WWW("http://www.clicker-backend.example/Unity3D/soccer/loadLeaderBoard.php", form);
+yield return www;
 
-tempValueFromServer = z.text.Split('$');
-print("z = " + z.text);
+tempValueFromServer = www.text.Split('$');
+print("z = " + www.text);
 if(tempValueFromServer.Length > 2) //sinon reponse illisible
 	{
 tempGeneralCounterFromServer = tempValueFromServer[0];
@@ -336,10 +336,10 @@ public IEnumerator LoadLeaderBoard() {
 //on spécifie l'adresse de notre script PHP
 WWWForm form = new WWWForm();
 form.AddField("deviceId", SystemInfo.deviceUniqueIdentifier);
-WWW z = new WWW("http://www.clicker-backend.example/Unity3D/soccer/loadLeaderBoard.php", form);
-yield return z;
+WWW www = new WWW("http://www.clicker-backend.example/Unity3D/soccer/loadLeaderBoard.php", form);
+yield return www;
 
-tempValueForLeaderBoardGC = new UnityScript.Lang.Array(z.text.Split('$'));
+tempValueForLeaderBoardGC = new UnityScript.Lang.Array(www.text.Split('$'));
 tempValueForLeaderBoardGC.RemoveAt(tempValueForLeaderBoardGC.length-1);
 if(tempValueForLeaderBoardGC.length < 10)
 { 
@@ -358,10 +358,10 @@ public IEnumerator LoadLeaderBoardTG() {
 //on spécifie l'adresse de notre script PHP
 WWWForm form = new WWWForm();
 form.AddField("deviceId", SystemInfo.deviceUniqueIdentifier);
-WWW zz = new WWW("http://www.clicker-backend.example/Unity3D/soccer/loadLeaderBoardTG.php", form);
-yield return zz;
+WWW www = new WWW("http://www.clicker-backend.example/Unity3D/soccer/loadLeaderBoardTG.php", form);
+yield return www;
 
-tempValueForLeaderBoardGCTG = new UnityScript.Lang.Array(zz.text.Split('$'));
+tempValueForLeaderBoardGCTG = new UnityScript.Lang.Array(www.text.Split('$'));
 tempValueForLeaderBoardGCTG.RemoveAt(tempValueForLeaderBoardGCTG.length-1);
 if(tempValueForLeaderBoardGCTG.length < 10)
 { 
@@ -382,10 +382,10 @@ public IEnumerator LoadLeaderBoardTap() {
 //on spécifie l'adresse de notre script PHP
 WWWForm form = new WWWForm();
 form.AddField("deviceId", SystemInfo.deviceUniqueIdentifier);
-WWW zzz = new WWW("http://www.clicker-backend.example/Unity3D/soccer/loadLeaderBoardTap.php", form);
-yield return zzz;
+WWW www = new WWW("http://www.clicker-backend.example/Unity3D/soccer/loadLeaderBoardTap.php", form);
+yield return www;
 
-tempValueForLeaderBoardTap = new UnityScript.Lang.Array(zzz.text.Split('$'));
+tempValueForLeaderBoardTap = new UnityScript.Lang.Array(www.text.Split('$'));
 tempValueForLeaderBoardTap.RemoveAt(tempValueForLeaderBoardTap.length-1);
 if(tempValueForLeaderBoardTap.length < 10)
 { 
@@ -406,11 +406,11 @@ public IEnumerator LoadLeaderBoardPos() {
 //on spécifie l'adresse de notre script PHP
 WWWForm form = new WWWForm();
 form.AddField("deviceId", SystemInfo.deviceUniqueIdentifier);
-WWW zzz = new WWW("http://www.clicker-backend.example/Unity3D/soccer/loadLeaderBoardPos.php", form);
-yield return zzz;
+WWW www = new WWW("http://www.clicker-backend.example/Unity3D/soccer/loadLeaderBoardPos.php", form);
+yield return www;
 
 
-tempValueForLeaderBoardPos = zzz.text.Split('$');
+tempValueForLeaderBoardPos = www.text.Split('$');
 if(tempValueForLeaderBoardPos.Length > 3) //sinon reponse illisible
 	{
 yourPositionForGeneralCounter = tempValueForLeaderBoardPos[0];
@@ -428,9 +428,9 @@ public IEnumerator ResetFromServer() {
 //on spécifie l'adresse de notre script PHP
 WWWForm form = new WWWForm();
 form.AddField("deviceId", SystemInfo.deviceUniqueIdentifier);
-WWW x = new WWW("http://www.clicker-backend.example/Unity3D/soccer/resetData.php", form);
-yield return x;
-ifReset = x.error == null; //le serveur n'a pas efface : pas de reset
+WWW www = new WWW("http://www.clicker-backend.example/Unity3D/soccer/resetData.php", form);
+yield return www;
+ifReset = www.error == null; //le serveur n'a pas efface : pas de reset
 }
 
 
