@@ -41,12 +41,10 @@ public class spriteBehaviorZombie : UnityEngine.MonoBehaviour
 	public virtual void Activate()
 	{
 		gameObject.SetActive(true);
-		UnityEngine.Vector3 centredX = gameObject.transform.position;
-		centredX.x = Grid.Unit(10);
-		gameObject.transform.position = centredX;
-		UnityEngine.Vector3 centredY = gameObject.transform.position;
-		centredY.y = UnityEngine.Screen.height/2;
-		gameObject.transform.position = centredY;
+		UnityEngine.Vector3 centre = gameObject.transform.position;
+		centre.x = Grid.Unit(10);
+		centre.y = UnityEngine.Screen.height/2;
+		gameObject.transform.position = centre;
 		xTranslate = UnityEngine.Random.Range(-1f, 1.01f);
 		yTranslate = UnityEngine.Random.Range(-1f, 1.01f);
 		UnityEngine.Vector3 angles = gameObject.transform.eulerAngles;
